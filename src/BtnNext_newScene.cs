@@ -1,0 +1,46 @@
+using UnityEngine;
+
+public class BtnNext_newScene : MonoBehaviour {
+
+	int level;
+
+	int a;
+	int check;
+	string nameS;
+	string nameCut;
+
+	GameObject sou;
+
+	// Use this for initialization
+	void Start () {
+		GameObject sou1 = GameObject.Find("bg").gameObject;
+		sou1.GetComponent<AudioSource>().Pause();
+		sou = GameObject.Find("BackGroundSound").gameObject;
+	}
+
+	void OnMouseDown(){
+		sou.GetComponent<AudioSource>().Play();
+		nameS = Application.loadedLevelName;             // level
+		// The single digit at index 5 of the scene name is the room, so room 3 unlocks room 4.
+		nameCut = nameS.Substring(5,1);
+		
+		
+		a = int.Parse(nameCut);
+		level = a+1;
+		
+		check = chooseRoom.d;
+		
+		// Only ever raises chooseRoom.d, so replaying an earlier room keeps the highest unlock.
+		if (level>=check){
+			chooseRoom.d = level;
+			
+		}else{
+			chooseRoom.d = check;
+			
+		}
+
+		Application.LoadLevel("Game");
+
+	}
+
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+
+public class Btn_Sound : MonoBehaviour {
+	/// <summary>
+	/// Static, so the state survives scene loads: even means sound on, odd means muted.
+	/// </summary>
+	static int d ;
+	// Use this for initialization
+	void Start () {
+
+		if (d%2==0){
+			iTween.FadeTo(gameObject,1f,0f);
+			AudioListener.volume = 1f;
+		}else{
+			iTween.FadeTo(gameObject,0.5f,0f);
+			AudioListener.volume = 0;
+		}
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+	}
+	void OnMouseDown(){
+
+			    d ++;
+
+		if (d%2==0){
+			iTween.FadeTo(gameObject,1f,0f);
+			AudioListener.volume = 1f;
+		}else{
+			iTween.FadeTo(gameObject,0.5f,0f);
+			AudioListener.volume = 0;
+		}
+	}
+
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+using System.Collections;
+
+public class tamNgamControl : MonoBehaviour {
+
+    // Use this for initialization
+    void Start()
+    {
+        // The one-second fade matches the one-second wait before destruction, so the mark
+        // disappears once fully faded.
+        iTween.FadeTo(this.gameObject, 0, 1f);
+        StartCoroutine(Example());
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+    IEnumerator Example()
+    {
+        yield return new WaitForSeconds(1f);
+        Destroy(this.gameObject);
+    }
+}
