@@ -28,14 +28,14 @@ public class BtnNext_newScene : MonoBehaviour {
 		a = int.Parse(nameCut);
 		level = a+1;
 		
-		check = chooseRoom.d;
+		check = chooseRoom.count;
 		
-		// Only ever raises chooseRoom.d, so replaying an earlier room keeps the highest unlock.
+		// Only ever raises chooseRoom.count, so replaying an earlier room keeps the highest unlock.
 		if (level>=check){
-			chooseRoom.d = level;
+			chooseRoom.count = level;
 			
 		}else{
-			chooseRoom.d = check;
+			chooseRoom.count = check;
 			
 		}
 

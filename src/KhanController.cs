@@ -29,7 +29,7 @@ public class KhanController : MonoBehaviour {
 				if(!asou.isPlaying){
 					asou.Play();
 				}
-				e = other.gameObject.GetComponent<WaterController>().e;
+				e = other.gameObject.GetComponent<WaterController>().checkKhan;
 				if(other.gameObject.GetComponent<WaterController>().checkWater){
 					// For example, e = 40 gives alpha 0.5; the spot is removed once e exceeds 50.
 					iTween.FadeTo(other.gameObject, (80-e)/80, 0);
