@@ -75,7 +75,6 @@ namespace UnityEngine {
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
-		public string tag => gameObject.tag;
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
 	}
 
@@ -103,7 +102,7 @@ namespace UnityEngine {
 			}
 		}
 
-		public Transform root => parentT == null ? this : parentT.root;
+		internal Transform root => parentT == null ? this : parentT.root;
 		public int childCount => children.Count;
 		public Transform FindChild(string n) => children.FirstOrDefault(c => c.name == n);
 		public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
@@ -204,7 +203,7 @@ namespace UnityEngine {
 		internal const float halfHeight = 5f, halfWidth = halfHeight * 16f / 9f, width = 1920f, height = 1080f;
 		public Vector3 ViewportToWorldPoint(Vector3 p) => new Vector3((p.x * 2 - 1) * halfWidth, (p.y * 2 - 1) * halfHeight, p.z);
 		public Vector3 ScreenToWorldPoint(Vector3 p) => ViewportToWorldPoint(new Vector3(p.x / width, p.y / height, p.z));
-		public Vector3 WorldToScreenPoint(Vector3 p) => new Vector3((p.x / halfWidth + 1) / 2 * width, (p.y / halfHeight + 1) / 2 * height, p.z);
+		internal Vector3 WorldToScreenPoint(Vector3 p) => new Vector3((p.x / halfWidth + 1) / 2 * width, (p.y / halfHeight + 1) / 2 * height, p.z);
 	}
 
 	public static class Input {
@@ -223,7 +222,7 @@ namespace UnityEngine {
 	}
 
 	public static class Application {
-		public static string loadedLevelName { get; private set; } = "";
+		public static string loadedLevelName { get; internal set; } = "";
 		public static bool isPlaying => true;
 		public static readonly List<string> openedURLs = new List<string>();
 

@@ -32,8 +32,7 @@ public class RoomTests : Scene {
 	[Fact]
 	public void R2_HandCarriesEachTrashToTheBinThenUnlocksIcon2() {
 		var trash = Group("Trash", "Trash", new[] { Box }, "chai", "lon");
-		var bin = Group("Bin", "Bin", new[] { Box }, "Bin")[0];
-		bin.transform.parent = GameObject.Find("BackGround").transform;
+		var bin = Make("Bin", null, "Bin", Box);
 		var icons = Icons();
 		var hand = Make("1", GameObject.Find("Tool"), null, Box, Sprite, typeof(Clean));
 		var anim = Hidden("5", hand, typeof(Clean_Animation));
