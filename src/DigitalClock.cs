@@ -57,7 +57,7 @@ public class DigitalClock : MonoBehaviour {
 			int q = p%10;
 			time3.GetComponent<SpriteRenderer>().sprite = spriteTime[q];
 			int h = seconds/100;
-			time1.GetComponent<SpriteRenderer>().sprite = spriteTime[h];
+			time2.GetComponent<SpriteRenderer>().sprite = spriteTime[h];
 		}
 
     }

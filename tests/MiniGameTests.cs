@@ -140,16 +140,17 @@ public class MiniGameTests : Scene {
 	public void M2_ThreePlatesReachingTheClockEndIt() {
 		var clock = Plates();
 		var dish = GameObject.Find("DishManager").GetComponent<DishLeftControl>().dishL;
-		Host.Run(3f);
+		Host.Run(125f, 0.05f);
+		Assert.Equal("_125", Shown(clock.time1, clock.time2, clock.time3, clock.time4));
 		for (int i = 0; i < 3; i++) {
 			Assert.False(over.activeSelf);
 			Host.Touch((GameObject)UnityEngine.Object.Instantiate(dish, new Vector3(0, 0, 0), Quaternion.identity), clock.gameObject);
 		}
 		Assert.True(over.activeSelf);
 		Assert.Equal("0", clock.HeartSprite.GetComponent<SpriteRenderer>().sprite.name);
-		var time = Shown(clock.time4);
+		Assert.Equal("_125", Shown(clock.time1, clock.time2, clock.time3, clock.time4));
 		Host.Run(4f);
-		Assert.Equal(time, Shown(clock.time4));
+		Assert.Equal("_125", Shown(clock.time1, clock.time2, clock.time3, clock.time4));
 		Assert.Empty(Flying());
 	}
 

@@ -1,6 +1,7 @@
 // The start: does Unity's part for the catch mini-game (Scene5a) on the engine stand-in. It makes the
-// objects the scene would hold, presses Start, runs frames, moves the bin under each item that is
-// spawned and lets it land, and prints each catch with the score and how the round ended.
+// objects the scene would hold, presses Start, runs frames, moves the bin under each "Clean" item that
+// is spawned and lets it land, lets each "Trash" item fall by, and prints each catch with the score
+// and how the round ended.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -37,6 +38,7 @@ var items = GameObject.Find("ObjParent").transform;
 while (Host.time < 120 && !gameOver.activeSelf && !next.activeSelf) {
 	Host.Frame();
 	foreach (Transform item in items) {
+		if (item.gameObject.tag == "Trash") continue;
 		Host.Press(bin);
 		Host.Drag(new Vector3(item.position.x, 0, 0));
 		Host.Release();
