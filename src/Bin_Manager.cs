@@ -72,9 +72,8 @@ public class Bin_Manager : MonoBehaviour {
 				GameObject.Find("Button").transform.FindChild("btn_NextMini").gameObject.SetActive(true);
 			}
 		}
-		// Runs after any trigger, including trash. Because count only rises on clean catches,
-		// trash hits while count is a multiple of 5 (including 0) also speed things up.
-		if(count % 5 == 0){
+		// Every fifth clean catch speeds things up.
+		if(other.gameObject.tag == "Clean" && count % 5 == 0){
 			gra += 0.1f;
 			// max shrinks from 20 to no lower than 9, raising the chance that a tick spawns an
 			// item.

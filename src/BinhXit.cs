@@ -59,6 +59,7 @@ public class BinhXit : MonoBehaviour {
 		if(other.gameObject.tag == "nuoc"){
 			transform.FindChild("nuoc").gameObject.SetActive(false);
 			AudioSource asou = GetComponent<AudioSource>();
+			asou.Pause();
 		}
 	}
 

@@ -25,7 +25,7 @@ public class Dishes : MonoBehaviour {
         // force.
         rb.AddForce(new Vector3(1, y, 0) * 500);
 
-        iTween.RotateTo(gameObject, new Vector3(0, 0, h[Random.Range(0,5)]), 10);
+        iTween.RotateTo(gameObject, new Vector3(0, 0, h[Random.Range(0,6)]), 10);
         StartCoroutine(Example());
 
     }

@@ -20,7 +20,7 @@ public class DishesRight : MonoBehaviour {
 		rb = GetComponent<Rigidbody2D>();
 		// Negative x pushes it left from its spawn at x 10.
 		rb.AddForce(new Vector3(-1, y, 0) * 500);
-		iTween.RotateTo(gameObject, new Vector3(0, 0, h[Random.Range(0,5)]), 10);
+		iTween.RotateTo(gameObject, new Vector3(0, 0, h[Random.Range(0,6)]), 10);
 		StartCoroutine(Example());
 		
 	}

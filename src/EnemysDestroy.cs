@@ -57,8 +57,10 @@ public class EnemysDestroy : MonoBehaviour {
 
         GameObject score = GameObject.Find("SpriteScore_Heart").gameObject;
         score.GetComponent<Sprite_mn3>().scoreMn3();
-        // Stopping the animator freezes the creature so the hammer child can play instead.
+        // Stopping the animator freezes the creature so the hammer child can play instead; with the
+        // collider off, each creature scores only once.
         GetComponent<Animator>().enabled = false;
+        GetComponent<Collider2D>().enabled = false;
         transform.FindChild("bua").gameObject.SetActive(true);
     }
 

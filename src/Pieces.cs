@@ -91,4 +91,11 @@ public class Pieces : MonoBehaviour {
 			check = false;
 		}
 	}
+
+	void OnTriggerExit2D(Collider2D other){
+		// Leaving the drop target cancels the drop, so the piece snaps back.
+		if(other.name == namePieces){
+			check = false;
+		}
+	}
 }

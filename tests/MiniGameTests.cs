@@ -188,6 +188,7 @@ public class MiniGameTests : Scene {
 		}
 		var hit = Child(seen[0], seen[0].name);
 		Host.Click(hit);
+		Host.Click(hit);
 		Assert.False(hit.GetComponent<Animator>().enabled);
 		Assert.Equal("_10", Shown(Children("SpriteScore_Heart")));
 		Child(hit, "bua").SendMessage("ScaleParent");
@@ -235,6 +236,12 @@ public class MiniGameTests : Scene {
 		Assert.All(Enumerable.Range(0, 15), k => Assert.Equal(k % 2, Array.FindIndex(game.vtArr, v => v == pieces[k].transform.position) % 2));
 		var before = pieces[0].transform.position;
 		Drop(pieces[0], pieces[1]);
+		Assert.Equal(before, pieces[0].transform.position);
+		Host.Press(pieces[0]);
+		Host.Touch(pieces[0], pieces[2]);
+		Host.Separate(pieces[0], pieces[2]);
+		Host.Drag(new Vector3(20, 20, 0));
+		Host.Release();
 		Assert.Equal(before, pieces[0].transform.position);
 		for (int k = 0; k < 15; k++) {
 			var home = game.vtArr[k];

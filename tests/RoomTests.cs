@@ -83,7 +83,7 @@ public class RoomTests : Scene {
 		Host.Run(0.42f);
 		Assert.Equal(1, GameObject.Find("Dirty1").transform.childCount);
 		Host.Separate(bottle, spots[0]);
-		Assert.False(jet.activeSelf);
+		Assert.False(jet.activeSelf || bottle.GetComponent<AudioSource>().isPlaying);
 		Assert.Equal("1", Lit(icons));
 		Host.Touch(bottle, spots[1]);
 		Host.Run(0.86f);
