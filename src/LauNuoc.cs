@@ -32,7 +32,7 @@ public class LauNuoc : MonoBehaviour {
 				// On the last puddle the tool icons are dimmed and locked, the vacuum is hidden,
 				// and the flag is set.
 				if(count==countWater){
-					Transform danhSach=(Transform)GameObject.Find("Menu").transform.FindChild("Icon");
+					Transform danhSach=GameObject.Find("Menu").transform.FindChild("Icon");
 					foreach(Transform item in danhSach){
 						iTween.FadeTo(item.gameObject,0.5f,0);
 						item.gameObject.GetComponent<CircleCollider2D>().enabled=false;

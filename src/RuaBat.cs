@@ -10,9 +10,9 @@ public class RuaBat : MonoBehaviour {
 		// is the child named by count.
 		count=1;
 		checkTool5_s2=false;
-		bot=(GameObject)GameObject.Find("BackGround").transform.FindChild("BotXP").gameObject;
+		bot=GameObject.Find("BackGround").transform.FindChild("BotXP").gameObject;
 		iTween.FadeTo(bot,0,0);
-		mt=(GameObject)GameObject.Find("BackGround").transform.FindChild("MuiTen").gameObject;
+		mt=GameObject.Find("BackGround").transform.FindChild("MuiTen").gameObject;
 	}
 	
 	// Update is called once per frame
@@ -26,7 +26,7 @@ public class RuaBat : MonoBehaviour {
 		}
 		// Clicking DoBan opens basin stage "1", moves the arrow to the basin and removes itself.
 		if(name=="DoBan"){
-			Transform danhSach=(Transform)transform.parent.FindChild("Chau").transform;
+			Transform danhSach=transform.parent.FindChild("Chau").transform;
 			foreach (Transform item in danhSach){
 				if(item.name=="1"){
 					item.gameObject.SetActive(true);
@@ -39,7 +39,7 @@ public class RuaBat : MonoBehaviour {
 			count+=1;
 			// Foam alpha is count/4: 0.5, 0.75 and then 1 on successive clicks.
 			iTween.FadeTo(bot,count/4f,0);
-			Transform danhSach=(Transform)GameObject.Find("BackGround").transform.FindChild("Chau");
+			Transform danhSach=GameObject.Find("BackGround").transform.FindChild("Chau");
 			foreach (Transform item in danhSach){
 				if(item.name==(count.ToString())){
 					item.gameObject.SetActive(true);

@@ -14,7 +14,7 @@ public class SapXepDo : MonoBehaviour {
 		count=0;
 		// Starts at 1, so the first click opens arrow and collider "2".
 		check=1;
-		dem=(int)GameObject.Find("BackGround").transform.FindChild("Tu").transform.childCount;
+		dem=GameObject.Find("BackGround").transform.FindChild("Tu").transform.childCount;
 	}
 	
 	// Update is called once per frame
@@ -23,7 +23,7 @@ public class SapXepDo : MonoBehaviour {
 	}
 	void OnMouseDown(){
 		showMt();
-		Transform danhSach=(Transform)GameObject.Find("BackGround").transform.FindChild("Tu");
+		Transform danhSach=GameObject.Find("BackGround").transform.FindChild("Tu");
 		foreach(Transform item in danhSach)
 		{
 			if(item.name==(gameObject.name))
@@ -42,7 +42,7 @@ public class SapXepDo : MonoBehaviour {
 	}
 	void showMt(){
 		check+=1;
-		Transform danhSach=(Transform)GameObject.Find("BackGround").transform.FindChild("MuiTen");
+		Transform danhSach=GameObject.Find("BackGround").transform.FindChild("MuiTen");
 		foreach(Transform item in danhSach)
 		{
 			if(item.name==(check.ToString()))
@@ -54,7 +54,7 @@ public class SapXepDo : MonoBehaviour {
 				item.gameObject.SetActive(false);
 			}
 		}
-		Transform caiMuiTen=(Transform)GameObject.Find("BackGround").transform.FindChild("GameObj");
+		Transform caiMuiTen=GameObject.Find("BackGround").transform.FindChild("GameObj");
 		foreach(Transform item in caiMuiTen)
 		{
 			if(item.name==(check.ToString()))

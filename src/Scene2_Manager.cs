@@ -20,7 +20,7 @@ public class Scene2_Manager : MonoBehaviour {
 			GameObject.Find("sao_2").transform.FindChild("sao").gameObject.SetActive(true);
 			Debug.Log ("qua scene 2222222");
 			CancelInvoke("nextScene");
-			GameObject btn_next=(GameObject)GameObject.Find("btn_Next").gameObject;
+			GameObject btn_next=GameObject.Find("btn_Next").gameObject;
 			btn_next.GetComponent<BoxCollider2D>().enabled=true;
 			btn_next.GetComponent<SpriteRenderer>().enabled=true;
 			// Clears the shared flags so the next room starts undone; RuaBat's flag is reset by

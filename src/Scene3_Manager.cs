@@ -15,7 +15,7 @@ public class Scene3_Manager : MonoBehaviour {
 			Debug.Log ("Da xong scene33333");
 			GameObject.Find("sao_2").transform.FindChild("sao").gameObject.SetActive(true);
 			CancelInvoke("nextScene3");
-			GameObject btn_next=(GameObject)GameObject.Find("btn_Next").gameObject;
+			GameObject btn_next=GameObject.Find("btn_Next").gameObject;
 			btn_next.GetComponent<SpriteRenderer>().enabled=true;
 			btn_next.GetComponent<BoxCollider2D>().enabled=true;
 			// Clears the shared flags for the next room; SapXepDo's flag is reset by its own

@@ -18,7 +18,7 @@ public class Scene5_manager : MonoBehaviour {
 			Debug.Log ("Da xong scene5555555555555");
 			GameObject.Find("sao_2").transform.FindChild("sao").gameObject.SetActive(true);
 			CancelInvoke("nextScene5");
-			GameObject btn_next=(GameObject)GameObject.Find("btn_Next").gameObject;
+			GameObject btn_next=GameObject.Find("btn_Next").gameObject;
 			btn_next.GetComponent<SpriteRenderer>().enabled=true;
 			btn_next.GetComponent<BoxCollider2D>().enabled=true;
 			// SapXepDo's flag is left for its own Start to reset.

@@ -46,7 +46,7 @@ public class Sprite_mn3 : MonoBehaviour {
         else if (100 <= sc && sc < 1000)
         {
             int ns = sc % 10;
-            UnityEngine.Debug.Log(ns);
+            Debug.Log(ns);
             num3.GetComponent<SpriteRenderer>().sprite = mn3[ns];
 
             // For 120: ones 0, tens 12 % 10 = 2, hundreds 1.

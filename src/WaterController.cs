@@ -27,7 +27,7 @@ public class WaterController : MonoBehaviour {
 			if(check>40){
 				check=80;
 				iTween.FadeTo(gameObject,1,0);
-				Transform danhSach=(Transform)GameObject.Find("BackGround").transform.FindChild("Dirty1");
+				Transform danhSach=GameObject.Find("BackGround").transform.FindChild("Dirty1");
 				foreach(Transform item in danhSach)
 				{
 					if(item.name==(gameObject.name))

@@ -21,7 +21,7 @@ public class XepDo : MonoBehaviour {
 		// first click opens "2".
 		showMt();
 
-		Transform danhSach=(Transform)GameObject.Find("BackGround").transform.FindChild("BG");
+		Transform danhSach=GameObject.Find("BackGround").transform.FindChild("BG");
 		foreach(Transform item in danhSach)
 		{
 			if(item.name==(gameObject.name))
@@ -29,7 +29,7 @@ public class XepDo : MonoBehaviour {
 				item.gameObject.SetActive(true);
 			}
 		}
-		Transform mt=(Transform)GameObject.Find("BackGround").transform.FindChild("MuiTen");
+		Transform mt=GameObject.Find("BackGround").transform.FindChild("MuiTen");
 		foreach(Transform item in mt)
 		{
 			if(item.name==(gameObject.name))
@@ -43,7 +43,7 @@ public class XepDo : MonoBehaviour {
 	}
 	void showMt(){
 		count+=1;
-		Transform danhSach=(Transform)GameObject.Find("BackGround").transform.FindChild("MuiTen");
+		Transform danhSach=GameObject.Find("BackGround").transform.FindChild("MuiTen");
 		foreach(Transform item in danhSach)
 		{
 			if(item.name==(count.ToString()))
@@ -51,7 +51,7 @@ public class XepDo : MonoBehaviour {
 				item.gameObject.SetActive(true);
 			}
 		}
-		Transform caiMuiTen=(Transform)GameObject.Find("BackGround").transform.FindChild("GameObj");
+		Transform caiMuiTen=GameObject.Find("BackGround").transform.FindChild("GameObj");
 		foreach(Transform item in caiMuiTen)
 		{
 			if(item.name==(count.ToString()))

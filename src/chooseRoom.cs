@@ -17,7 +17,7 @@ public class chooseRoom : MonoBehaviour {
 		}
 		// The back button appears only once count passes 5.
 		if(count>5){
-			GameObject btn_back=(GameObject)GameObject.Find("btn_Back").gameObject;
+			GameObject btn_back=GameObject.Find("btn_Back").gameObject;
 			btn_back.GetComponent<BoxCollider2D>().enabled=true;
 			btn_back.GetComponent<SpriteRenderer>().enabled=true;
 		}

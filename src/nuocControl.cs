@@ -13,7 +13,7 @@ public class nuocControl : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D other){
 		if(other.gameObject.tag=="binhXit"){
 			// Remembers the Ban child with this object's name; if none matches, ban stays null.
-			Transform danhSach=(Transform)GameObject.Find("BackGround").transform.FindChild("Ban");
+			Transform danhSach=GameObject.Find("BackGround").transform.FindChild("Ban");
 			foreach(Transform item in danhSach)
 			{
 				if(item.name==(gameObject.name))
@@ -33,7 +33,7 @@ public class nuocControl : MonoBehaviour {
 					iTween.FadeTo(gameObject,check/80,0);
 					if(check>60){
 						check=80;
-						Transform danhSach=(Transform)GameObject.Find("BackGround").transform.FindChild("Check2");
+						Transform danhSach=GameObject.Find("BackGround").transform.FindChild("Check2");
 						foreach(Transform item in danhSach)
 						{
 							if(item.name==(gameObject.name))
