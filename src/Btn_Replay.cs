@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class Btn_Replay : MonoBehaviour {
 
-	string name ;
+	string nameOfScene;
 
 	void OnMouseDown(){
 		if(!Application.isPlaying)
 			return;
 		
-		name = Application.loadedLevelName;
+		nameOfScene = Application.loadedLevelName;
 		// Reloads the active scene by its own name, but static fields keep their values.
-		Application.LoadLevel(name);
+		Application.LoadLevel(nameOfScene);
 
 	}
 }

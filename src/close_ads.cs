@@ -12,7 +12,6 @@ public class close_ads : MonoBehaviour {
 	}
 	void OnMouseDown(){
 		// Find searches only active objects, so this works while www is shown.
-		var gameObject = GameObject.Find("www");
-		gameObject.SetActive(false);
+		GameObject.Find("www").SetActive(false);
 	}
 }
