@@ -3,7 +3,7 @@ using UnityEngine;
 public class Ban_SanNha : MonoBehaviour {
 
 	// Use this for initialization
-	private float e;
+	private float check;
 	public static int countSn;
 	void Start () {
 	
@@ -20,9 +20,9 @@ public class Ban_SanNha : MonoBehaviour {
 	/// </summary>
 	void OnTriggerStay2D(Collider2D other){
 		if(other.gameObject.tag == "hutBui"){
-			e+=1;
-			iTween.FadeTo(gameObject, (80-e)/80, 0);
-			if(e > 50){
+			check+=1;
+			iTween.FadeTo(gameObject, (80-check)/80, 0);
+			if(check > 50){
 				countSn++;
 				Debug.Log(countSn);
 				// Assumes exactly four such marks. The fourth removal finishes the vacuum tool.

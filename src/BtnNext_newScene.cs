@@ -4,7 +4,7 @@ public class BtnNext_newScene : MonoBehaviour {
 
 	int level;
 
-	int a;
+	int room;
 	int check;
 	string nameS;
 	string nameCut;
@@ -25,8 +25,8 @@ public class BtnNext_newScene : MonoBehaviour {
 		nameCut = nameS.Substring(5,1);
 		
 		
-		a = int.Parse(nameCut);
-		level = a+1;
+		room = int.Parse(nameCut);
+		level = room+1;
 		
 		check = chooseRoom.count;
 		

@@ -5,11 +5,11 @@ public class Btn_Sound : MonoBehaviour {
 	/// <summary>
 	/// Static, so the state survives scene loads: even means sound on, odd means muted.
 	/// </summary>
-	static int d ;
+	static int clicks ;
 	// Use this for initialization
 	void Start () {
 
-		if (d%2==0){
+		if (clicks%2==0){
 			iTween.FadeTo(gameObject,1f,0f);
 			AudioListener.volume = 1f;
 		}else{
@@ -25,9 +25,9 @@ public class Btn_Sound : MonoBehaviour {
 	}
 	void OnMouseDown(){
 
-			    d ++;
+			    clicks ++;
 
-		if (d%2==0){
+		if (clicks%2==0){
 			iTween.FadeTo(gameObject,1f,0f);
 			AudioListener.volume = 1f;
 		}else{

@@ -9,7 +9,7 @@ public class Clean : MonoBehaviour {
 	// Use this for initialization
 	public static bool checkDrag;
 	private Vector3 posBefore;
-	private int e;
+	private int trashPicked;
 	private int trashComplete;
 	public static bool checkTool1;
 	void Start () {
@@ -26,7 +26,7 @@ public class Clean : MonoBehaviour {
 
 	void OnTriggerEnter2D(Collider2D other){
 		if(other.gameObject.tag == "Trash"){
-			e++;
+			trashPicked++;
 			// Locks dragging and the tool collider until Clean_Animation.cleanComplete releases
 			// them.
 			checkDrag = true;
@@ -56,9 +56,9 @@ public class Clean : MonoBehaviour {
 			foreach(Transform child in parent){
 				child.gameObject.GetComponent<BoxCollider2D>().enabled = true;
 			}
-			// e counts pickups, not deliveries, and is compared with the number of items taken at
-			// Start.
-			if(e >= trashComplete){
+			// trashPicked counts pickups, not deliveries, and is compared with the number of items
+			// taken at Start.
+			if(trashPicked >= trashComplete){
 				Transform children1 = GameObject.Find("Menu").transform.FindChild("Icon").transform;
 					foreach(Transform child in children1){
 						if(child.name == "2"){

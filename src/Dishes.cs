@@ -16,7 +16,7 @@ public class Dishes : MonoBehaviour {
     /// This static score is shared with DishesRight and reset by DigitalClock.Start.
     /// </summary>
     public static int score = 0;
-    int[] h = new int[6] { - 200, -150, -100 , 100 , 150 , 200 };
+    int[] angles = new int[6] { - 200, -150, -100 , 100 , 150 , 200 };
 	// Use this for initialization
 	void Start () {
         y = Random.Range(0.8f, 1.2f);
@@ -25,7 +25,7 @@ public class Dishes : MonoBehaviour {
         // force.
         rb.AddForce(new Vector3(1, y, 0) * 500);
 
-        iTween.RotateTo(gameObject, new Vector3(0, 0, h[Random.Range(0,6)]), 10);
+        iTween.RotateTo(gameObject, new Vector3(0, 0, angles[Random.Range(0,angles.Length)]), 10);
         StartCoroutine(Example());
 
     }

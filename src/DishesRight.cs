@@ -13,14 +13,14 @@ public class DishesRight : MonoBehaviour {
 	Vector3 MousePos;
 	Vector3 ins;
 	private Text TextD;
-	int[] h = new int[6] { - 200, -150, -100 , 100 , 150 , 200 };
+	int[] angles = new int[6] { - 200, -150, -100 , 100 , 150 , 200 };
 	// Use this for initialization
 	void Start () {
 		y = Random.Range(0.8f, 1.2f);
 		rb = GetComponent<Rigidbody2D>();
 		// Negative x pushes it left from its spawn at x 10.
 		rb.AddForce(new Vector3(-1, y, 0) * 500);
-		iTween.RotateTo(gameObject, new Vector3(0, 0, h[Random.Range(0,6)]), 10);
+		iTween.RotateTo(gameObject, new Vector3(0, 0, angles[Random.Range(0,angles.Length)]), 10);
 		StartCoroutine(Example());
 		
 	}

@@ -6,7 +6,7 @@ using UnityEngine;
 public class KhanController : MonoBehaviour {
 
 	// Use this for initialization
-	private float e;
+	private float checkKhan;
 	private int count;
 	private int countWater;
 	public static bool checkTool3;
@@ -29,11 +29,12 @@ public class KhanController : MonoBehaviour {
 				if(!asou.isPlaying){
 					asou.Play();
 				}
-				e = other.gameObject.GetComponent<WaterController>().checkKhan;
+				checkKhan = other.gameObject.GetComponent<WaterController>().checkKhan;
 				if(other.gameObject.GetComponent<WaterController>().checkWater){
-					// For example, e = 40 gives alpha 0.5; the spot is removed once e exceeds 50.
-					iTween.FadeTo(other.gameObject, (80-e)/80, 0);
-					if(e > 50){
+					// For example, checkKhan = 40 gives alpha 0.5; the spot is removed once checkKhan
+					// exceeds 50.
+					iTween.FadeTo(other.gameObject, (80-checkKhan)/80, 0);
+					if(checkKhan > 50){
 						// Also removes the dirt child with the same name as the spot.
 						Transform chidren = GameObject.Find("BackGround").transform.FindChild("Dirty1").transform;
 						foreach(Transform child in chidren){

@@ -7,7 +7,7 @@ using UnityEngine;
 public class Score : MonoBehaviour {
 	public int typeOfBin;
 	public static int score;
-	static int than;
+	static int nextSpeedUp;
 	public static float speedGame;
 	private GameObject ss;
 	public AudioClip voCo;
@@ -15,7 +15,7 @@ public class Score : MonoBehaviour {
 	public AudioClip fail;
 	// Use this for initialization
 	void Start () {
-		than = 20;
+		nextSpeedUp = 20;
 		score = 0;
 		speedGame = 0.1f;
 		ss = GameObject.Find ("Score").gameObject;
@@ -43,9 +43,9 @@ public class Score : MonoBehaviour {
 				score += 10;
 				// Every 20 points (20, 40, 60…) raises speedGame, which only trash spawned
 				// afterwards reads as its gravity.
-				if (than <= score) {
+				if (nextSpeedUp <= score) {
 					speedGame += 0.05f;
-					than += 20;
+					nextSpeedUp += 20;
 					if (Game_mng.max < 8) {
 						Game_mng.max--;
 					}
