@@ -26,12 +26,12 @@ public class Dishes : MonoBehaviour {
         rb.AddForce(new Vector3(1, y, 0) * 500);
 
         iTween.RotateTo(gameObject, new Vector3(0, 0, angles[Random.Range(0,angles.Length)]), 10);
-        StartCoroutine(Example());
+        StartCoroutine(DestroyLater());
 
     }
     void OnMouseDown() {
         // The sound plays 0.2 s after the tap, before the 2 s destroy.
-        StartCoroutine(Example1());
+        StartCoroutine(PlaySoundLater());
         score += 10;
         GameObject go = GameObject.Find("Sprite").transform.FindChild("Dish").gameObject;
         go.GetComponent<DishScore>().dishScore();
@@ -56,11 +56,11 @@ public class Dishes : MonoBehaviour {
         Destroy(gameObject,2f);
 
     }
-    IEnumerator Example(){
+    IEnumerator DestroyLater(){
         yield return new WaitForSeconds(3);
         Destroy(gameObject);
     }
-    IEnumerator Example1()
+    IEnumerator PlaySoundLater()
     {
         yield return new WaitForSeconds(0.2f);
         AudioSource asou = GetComponent<AudioSource>();

@@ -21,7 +21,7 @@ public class DishesRight : MonoBehaviour {
 		// Negative x pushes it left from its spawn at x 10.
 		rb.AddForce(new Vector3(-1, y, 0) * 500);
 		iTween.RotateTo(gameObject, new Vector3(0, 0, angles[Random.Range(0,angles.Length)]), 10);
-		StartCoroutine(Example());
+		StartCoroutine(DestroyLater());
 		
 	}
 	void OnMouseDown() {
@@ -50,7 +50,7 @@ public class DishesRight : MonoBehaviour {
 		Destroy(gameObject, 2f);
 		
 	}
-	IEnumerator Example()
+	IEnumerator DestroyLater()
 	{
 		yield return new WaitForSeconds(3);
 		Destroy(gameObject);

@@ -25,12 +25,12 @@ public class DoRac_Animation : MonoBehaviour {
 		if(name == "1"){
 			aso = GetComponent<AudioSource>();
 			aso.clip = voCo;
-			StartCoroutine(Example());
+			StartCoroutine(PlaySoundLater());
 		}
 		else{
 			aso = GetComponent<AudioSource>();
 			aso.clip = huuCo;
-			StartCoroutine(Example());
+			StartCoroutine(PlaySoundLater());
 		}
 	}
 
@@ -41,7 +41,7 @@ public class DoRac_Animation : MonoBehaviour {
 		gameObject.SetActive(false);
 	}
 
-	IEnumerator Example()
+	IEnumerator PlaySoundLater()
 	{
 		yield return new WaitForSeconds(0.4f);
 		aso.Play();

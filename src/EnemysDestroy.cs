@@ -36,7 +36,7 @@ public class EnemysDestroy : MonoBehaviour {
         AudioSource audioSource = GetComponent<AudioSource>();
         audioSource.clip = bua;
         audioSource.Play();
-        StartCoroutine(Example());
+        StartCoroutine(PlayReactionLater());
         // Each hit adds 10, so every second hit (20, 40, ...) raises speedGame by 0.5 for later
         // spawns.
         scoreNum = scoreNum + 10;
@@ -64,7 +64,7 @@ public class EnemysDestroy : MonoBehaviour {
         transform.FindChild("bua").gameObject.SetActive(true);
     }
 
-    IEnumerator Example()
+    IEnumerator PlayReactionLater()
     {
         // Delay lets the hit sound start before the clip is swapped for a random reaction.
         yield return new WaitForSeconds(0.3f);

@@ -17,7 +17,7 @@ public class Game_mng : MonoBehaviour {
 		
 	}
 	void instanceObj(){
-		StartCoroutine (Example());
+		StartCoroutine (SpawnLater());
 	}
 	public void stopCallInvo(){
 		CancelInvoke ("instanceObj");
@@ -26,7 +26,7 @@ public class Game_mng : MonoBehaviour {
 	/// Waits a random 0–2 s, then spawns one of the first seven trash prefabs under ObjParent if
 	/// the roll is 10 or less.
 	/// </summary>
-	IEnumerator Example() {
+	IEnumerator SpawnLater() {
 		float ti = Random.Range (0f, 2f);
 		yield return new WaitForSeconds(ti);
 		// With max at 15, n runs 0–14, so about 11 of 15 attempts spawn.

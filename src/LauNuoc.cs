@@ -19,9 +19,9 @@ public class LauNuoc : MonoBehaviour {
 	}
 	void OnTriggerStay2D(Collider2D other){
 		if (other.gameObject.tag == "hutBui" && MousePoint.checkDrag) {
-			AudioSource HemVan = GetComponent<AudioSource>();	
-			if(!HemVan.isPlaying){
-				HemVan.Play();
+			AudioSource asou = GetComponent<AudioSource>();	
+			if(!asou.isPlaying){
+				asou.Play();
 			}
 			check+=1;
 			// Fades out by 1/80 per frame; at 60 frames the alpha is 0.25, and the next frame

@@ -37,7 +37,7 @@ public class Mini3GameManager : MonoBehaviour {
 	}
     void insEnemys()
     {
-        StartCoroutine(Example());
+        StartCoroutine(LowerMaxLater());
         int rEnemy = Random.Range(0, 6);
          rand();
         // Spots 0-2 are the upper row using enemys; 3-5 the lower row using enemys_2.
@@ -73,7 +73,7 @@ public class Mini3GameManager : MonoBehaviour {
            
         }
     }
-    IEnumerator Example()
+    IEnumerator LowerMaxLater()
     {
         yield return new WaitForSeconds(5f);
         if (max > 6)

@@ -20,9 +20,9 @@ public class RuaBat : MonoBehaviour {
 	
 	}
 	void OnMouseDown(){
-		AudioSource HemVan = GetComponent<AudioSource>();	
-		if(!HemVan.isPlaying){
-			HemVan.Play();
+		AudioSource asou = GetComponent<AudioSource>();	
+		if(!asou.isPlaying){
+			asou.Play();
 		}
 		// Clicking DoBan opens basin stage "1", moves the arrow to the basin and removes itself.
 		if(name=="DoBan"){

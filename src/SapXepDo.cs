@@ -54,8 +54,8 @@ public class SapXepDo : MonoBehaviour {
 				item.gameObject.SetActive(false);
 			}
 		}
-		Transform caiMuiTen=GameObject.Find("BackGround").transform.FindChild("GameObj");
-		foreach(Transform item in caiMuiTen)
+		Transform gameObjs=GameObject.Find("BackGround").transform.FindChild("GameObj");
+		foreach(Transform item in gameObjs)
 		{
 			if(item.name==(check.ToString()))
 			{

@@ -51,8 +51,8 @@ public class XepDo : MonoBehaviour {
 				item.gameObject.SetActive(true);
 			}
 		}
-		Transform caiMuiTen=GameObject.Find("BackGround").transform.FindChild("GameObj");
-		foreach(Transform item in caiMuiTen)
+		Transform gameObjs=GameObject.Find("BackGround").transform.FindChild("GameObj");
+		foreach(Transform item in gameObjs)
 		{
 			if(item.name==(count.ToString()))
 			{

@@ -9,7 +9,7 @@ public class tamNgamControl : MonoBehaviour {
         // The one-second fade matches the one-second wait before destruction, so the mark
         // disappears once fully faded.
         iTween.FadeTo(this.gameObject, 0, 1f);
-        StartCoroutine(Example());
+        StartCoroutine(DestroyLater());
         
     }
 
@@ -18,7 +18,7 @@ public class tamNgamControl : MonoBehaviour {
     {
 
     }
-    IEnumerator Example()
+    IEnumerator DestroyLater()
     {
         yield return new WaitForSeconds(1f);
         Destroy(this.gameObject);
